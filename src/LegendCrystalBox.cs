@@ -1,0 +1,11 @@
+using UnityEngine;
+public class LegendCrystalBox : CrystalBox
+{
+    public LegendCrystalBox()
+    {
+    }
+    public override void Buy()
+    {
+        MoneyManager.instance.PlusFullCash(4500);
+    }
+}

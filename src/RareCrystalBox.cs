@@ -1,0 +1,11 @@
+using UnityEngine;
+public class RareCrystalBox : CrystalBox
+{
+    public RareCrystalBox()
+    {
+    }
+    public override void Buy()
+    {
+        MoneyManager.instance.PlusFullCash(650);
+    }
+}
