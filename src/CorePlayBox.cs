@@ -28,7 +28,7 @@ public class CorePlayBox : CoreBox {
         }
         else if (chance < (check += (int)Ratio.Legend))
         {
-            coreType = Random.Range((int)CoreTypeCount.Normal + (int)CoreTypeCount.Epic, 100);
+            coreType = Random.Range((int)CoreTypeCount.Normal + (int)CoreTypeCount.Epic, (int)CoreTypeCount.Normal + (int)CoreTypeCount.Epic + (int)CoreTypeCount.Legend);
         }
 
         return coreType;

@@ -1,0 +1,7 @@
+public class Core
+{
+    public enum Grade
+    {
+        Normal, Special, Legend
+    }
+}
