@@ -113,50 +113,30 @@ public class CombatTests : SceneTest
         Assert.Equal(956f, obstacle.hp, 3);
     }
 
-    [Fact]
-    public void BombOpensABlastThatDamagesPushesAndShakes()
+    [Theory]
+    [InlineData("ParentBomb", "ChildBombs0")]
+    [InlineData("ParentMine", "Mines0")]
+    public void BombsAndMinesOpenABlastThatDamagesPushesAndShakes(string parent, string child)
     {
         Load();
         Rigidbody2D obstacleBody = scene.Get<Rigidbody2D>("Obstacle");
-        GameObject bomb = Fire("ParentBomb");
+        GameObject launcher = Fire(parent);
         StandIn.PlayFixedSteps(5);
-        bomb.SendMessage("OnTriggerEnter2D", Collider("Obstacle"));
+        Assert.True(launcher.transform.position.y > -4f);
+        launcher.SendMessage("OnTriggerEnter2D", Collider("Obstacle"));
 
-        GameObject blast = scene.Get<GameObject>("ChildBombs0");
-        Assert.False(bomb.activeSelf);
-        Assert.True(blast.activeSelf && blast.transform.position == bomb.transform.position);
+        GameObject blast = scene.Get<GameObject>(child);
+        Assert.False(launcher.activeSelf);
+        Assert.True(blast.activeSelf && blast.transform.position == launcher.transform.position);
 
         float fallSpeed = obstacleBody.velocity.y;
         blast.SendMessage("OnTriggerEnter2D", Collider("Obstacle"));
         Assert.Equal(fallSpeed + 2f, obstacleBody.velocity.y, 3);
         Assert.Equal(960f, obstacle.hp, 3);
-        Assert.True(Playing("EffectSound"));
-        Assert.True(CameraShaken());
-
-        StandIn.PlayFixedSteps(23);
-        Assert.False(blast.activeSelf);
-    }
-
-    [Fact]
-    public void MineMovesOutThenOpensAMineThatDamagesAndPushes()
-    {
-        Load();
-        Rigidbody2D obstacleBody = scene.Get<Rigidbody2D>("Obstacle");
-        GameObject parentMine = Fire("ParentMine");
-        StandIn.PlayFixedSteps(10);
-        Assert.True(parentMine.transform.position.y > -4f);
-        parentMine.SendMessage("OnTriggerEnter2D", Collider("Obstacle"));
-
-        GameObject mine = scene.Get<GameObject>("Mines0");
-        Assert.True(mine.activeSelf && mine.transform.position == parentMine.transform.position);
-        float fallSpeed = obstacleBody.velocity.y;
-        mine.SendMessage("OnTriggerEnter2D", Collider("Obstacle"));
-        Assert.Equal(fallSpeed + 2f, obstacleBody.velocity.y, 3);
-        Assert.Equal(960f, obstacle.hp, 3);
         Assert.True(Playing("EffectSound") && CameraShaken());
 
         StandIn.PlayFixedSteps(23);
-        Assert.False(mine.activeSelf);
+        Assert.False(blast.activeSelf);
     }
 
     [Fact]
