@@ -3,12 +3,9 @@ using Xunit;
 
 public class CombatTests : SceneTest
 {
-    Obstacle obstacle;
-
-    new void Load()
+    Obstacle obstacle
     {
-        base.Load();
-        obstacle = scene.Get<Obstacle>("Obstacle");
+        get { return scene.Get<Obstacle>("Obstacle"); }
     }
 
     bool Playing(string sound)
