@@ -22,6 +22,16 @@ public class AircraftUpgradeGodCommand
         }
         PlayData.aircrafts[PlayData.aircrafts.Length - 1].lv = sum;
 
+        if (PlayData.aircrafts.Length - 1 == AircraftEquipManager.instance.currentAircraftNum)
+        {
+            PlayData.playerAttackSpeedStat.supportLv +=
+                sum / 2 - PlayData.aircrafts[PlayData.aircrafts.Length - 1].attackSpeedLv;
+            PlayData.playerDamageStat.supportLv +=
+                sum - PlayData.aircrafts[PlayData.aircrafts.Length - 1].damageLv;
+            PlayData.playerPushStat.supportLv +=
+                sum - PlayData.aircrafts[PlayData.aircrafts.Length - 1].pushLv;
+        }
+
         PlayData.aircrafts[PlayData.aircrafts.Length - 1].attackSpeedLv =
             sum / 2;
         PlayData.aircrafts[PlayData.aircrafts.Length - 1].damageLv =

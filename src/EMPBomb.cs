@@ -37,6 +37,7 @@ public class EMPBomb : UnitBullet
         DoAttack();
         animator.SetBool("IsOpen", false);
 
+        yield return new WaitForFixedUpdate();
         gameObject.SetActive(false);
     }
 

@@ -20,7 +20,7 @@ public class GoldSpaceCraftBox {
         int check = (int)GetChaRatio.Normal;
         int cha = 0;
 
-        int type = Random.Range(0, 2);
+        int type = Random.Range(0, 3);
 
         if (chance < check)
         {

@@ -250,11 +250,12 @@ public class CombatTests : SceneTest
 
         GameObject emp = Fire("EMPBomb");
         Assert.False(scene.Get<CircleCollider2D>("EMPBomb").enabled);
+        StandIn.PlayFixedSteps(50);
+        Assert.True(scene.Get<CircleCollider2D>("EMPBomb").enabled);
         float fallSpeed = obstacleBody.velocity.y;
         emp.SendMessage("OnTriggerEnter2D", Collider("Obstacle"));
         Assert.Equal(fallSpeed + 3f, obstacleBody.velocity.y, 3);
-        StandIn.PlayFixedSteps(50);
-        Assert.True(scene.Get<CircleCollider2D>("EMPBomb").enabled);
+        StandIn.PlayFixedSteps(1);
         Assert.False(emp.activeSelf);
 
         Obstacle side = scene.MakeObstacle("Side", "Obstacle", new Vector3(3f, -4f), false);

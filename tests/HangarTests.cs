@@ -80,6 +80,7 @@ public class HangarTests : SceneTest
     {
         Save(10, 1, 0);
         Save(11, 2, 1);
+        PlayerPrefs.SetInt(DataLoader.PlayDataKey.CurrentAircraft.ToString(), 13);
         AircraftUpgradeUIManager hangar = Load().Get<AircraftUpgradeUIManager>("Managers");
 
         hangar.UpgradeGod();
@@ -92,6 +93,10 @@ public class HangarTests : SceneTest
         Aircraft god = PlayData.aircrafts[13];
         Assert.Equal(new[] { 4, 2, 4, 4 }, new[] { god.lv, god.attackSpeedLv, god.damageLv, god.pushLv });
         Assert.True(scene.Get<GameObject>("GodLine0").activeSelf && scene.Get<GameObject>("GodLine2").activeSelf);
+        Assert.Equal(new[] { 2, 4, 4 }, SupportLv());
+
+        scene.Get<AircraftEquipManager>("Managers").Equip(0);
+        Assert.Equal(new[] { 0, 0, 0 }, SupportLv());
     }
 
     [Fact]

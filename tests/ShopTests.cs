@@ -19,7 +19,7 @@ public class ShopTests : SceneTest
 
         Assert.Equal(Enumerable.Range(1, 12), Draws(box.DoGetCha));
         Assert.Equal(new[] { 10, 11, 12 }, Draws(box.DoLegendGetCha));
-        Assert.Equal(new[] { 1, 2, 4, 5, 7, 8 }, Draws(goldBox.DoGetCha));
+        Assert.Equal(Enumerable.Range(1, 9), Draws(goldBox.DoGetCha));
         Assert.Equal(15000, goldBox.GetPrice());
     }
 
