@@ -22,7 +22,7 @@ public class MoneyGetAnimManager : MonoBehaviour
         moneyGetAnimator.Play("GetNormalGoldAnim", -1, 0f);
     }
 
-    public void DoGetPreminumGoldAnim()
+    public void DoGetPremiumGoldAnim()
     {
         moneyGetAnimator.Play("GetPremiumGoldAnim", -1, 0f);
     }

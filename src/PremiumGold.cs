@@ -4,7 +4,7 @@ public class PremiumGold : Coin
 {
     protected override void EarnMoney()
     {
-        MoneyGetAnimManager.instance.DoGetPreminumGoldAnim();
+        MoneyGetAnimManager.instance.DoGetPremiumGoldAnim();
 
         MoneyManager.instance.currentCoin += (150 + StageManager.instance.GetStage() * 15) / 5;
         MoneyManager.instance.PlusFullCoin((150 + StageManager.instance.GetStage() * 15) / 5);
