@@ -16,7 +16,7 @@ public class ParentMine : UnitBullet
         StartCoroutine("Move");
     }
 
-    void ActivateChildBomb()
+    void ActivateChildMine()
     {
         for (int i = 0; i < childMineTr.childCount; i++)
         {
@@ -34,7 +34,7 @@ public class ParentMine : UnitBullet
     {
         if (collision.CompareTag("Obstacle") || collision.CompareTag("Meteor") || collision.gameObject.CompareTag("Boss"))
         {
-            ActivateChildBomb();
+            ActivateChildMine();
             gameObject.SetActive(false);
         }
     }
